@@ -1,0 +1,14 @@
+using UnityEngine;
+
+public class Hazard : MonoBehaviour
+{
+    void Start()
+    {
+        
+    }
+
+    void Update()
+    {
+        Destroy(gameObject, 3.5f);
+    }
+}

@@ -1,0 +1,19 @@
+using UnityEngine;
+
+public class Plane : MonoBehaviour
+{
+    public GameObject panel;
+
+    public GameObject score;
+
+    public void OnCollisionEnter(Collision col)
+    {
+        if(col.gameObject.tag == "Enemy")
+        {
+            Destroy(gameObject);
+            panel.gameObject.SetActive(true);
+            Time.timeScale = 0f;
+        }
+        
+    }
+}
