@@ -28,6 +28,10 @@ public class JobTests
         Assert.Equal(-30f, plane.eulerAngles.z);
         Run("wait 1");
         Assert.Equal(-28f, plane.eulerAngles.z);
+        Run("left 72");
+        Assert.Equal(30f, plane.eulerAngles.z);
+        Run("wait 1");
+        Assert.Equal(28f, plane.eulerAngles.z);
     }
 
     [Fact]
@@ -52,8 +56,13 @@ public class JobTests
         Run("wait 1");
         Assert.True(Find("GameOver").activeSelf);
         Assert.Equal(0f, Time.timeScale);
+        Assert.Equal(4, PlayerPrefs.GetInt("Highscore"));
         Run("wait 1");
         Assert.DoesNotContain(objects, g => g.name == "Plane");
+        Run("restart");
+        new GameObject("Rock").tag = "Enemy";
+        Run("wait 1");
+        Assert.Equal(4, PlayerPrefs.GetInt("Highscore"));
     }
 
     [Fact]

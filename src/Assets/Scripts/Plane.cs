@@ -13,6 +13,7 @@ public class Plane : MonoBehaviour
             Destroy(gameObject);
             panel.gameObject.SetActive(true);
             Time.timeScale = 0f;
+            score.GetComponent<ScoreManager>().Highscore();
         }
         
     }

@@ -25,7 +25,7 @@ public class PlayerController : MonoBehaviour
             rot = Mathf.Clamp(rot, -maxrot, maxrot);
         }
 
-        if (Input.GetKey(KeyCode.RightArrow))
+        else if (Input.GetKey(KeyCode.RightArrow))
         {
             rot -= Plnspeed * Time.deltaTime;
             rot = Mathf.Clamp(rot, -maxrot, maxrot);
