@@ -39,7 +39,7 @@ public class JobTests
     {
         Destroy(Find("Plane"));
         var spawner = Find("Spawner").transform;
-        Assert.True(Enumerable.Range(0, 40).Select(i => { Play(1); return spawner.position.x; }).Distinct().Count() > 1);
+        Assert.True(Enumerable.Range(0, 40).Select(i => { Play(1); Assert.InRange(spawner.position.x, -20f, 20f); return spawner.position.x; }).Distinct().Count() > 1);
         var hazard = objects.First(g => g.tag == "Enemy").transform;
         var z = hazard.position.z;
         Play(180);

@@ -12,7 +12,6 @@ public class HzSpawnerPos : MonoBehaviour
     void Update()
     {
         RandomNumber = Random.Range(-20, 20);
-        position.x += RandomNumber;
-        transform.position = position;
+        transform.position = new Vector3(position.x + RandomNumber, position.y, position.z);
     }
 }
