@@ -3,7 +3,6 @@ using UnityEngine;
 public class HzSpawnerPos : MonoBehaviour
 {
     public Vector3 position;
-    private int RandomNumber;
     void Start()
     {
         position = transform.position;
@@ -11,7 +10,6 @@ public class HzSpawnerPos : MonoBehaviour
 
     void Update()
     {
-        RandomNumber = Random.Range(-20, 20);
-        transform.position = new Vector3(position.x + RandomNumber, position.y, position.z);
+        transform.position = new Vector3(position.x + Random.Range(-20, 20), position.y, position.z);
     }
 }
