@@ -74,7 +74,6 @@ public class GameObject : Object
         objects.Add(this);
     }
 
-    public GameObject gameObject => this;
     public Transform transform => (Transform)components[0];
     public void SetActive(bool value) => activeSelf = value;
     public T GetComponent<T>() => components.OfType<T>().FirstOrDefault();

@@ -11,7 +11,7 @@ public class Plane : MonoBehaviour
         if(col.gameObject.tag == "Enemy")
         {
             Destroy(gameObject);
-            panel.gameObject.SetActive(true);
+            panel.SetActive(true);
             Time.timeScale = 0f;
             score.GetComponent<ScoreManager>().Highscore();
         }

@@ -32,13 +32,13 @@ public class UiManager : MonoBehaviour
 
     public void pause()
     {
-        pausemenu.gameObject.SetActive(true);
+        pausemenu.SetActive(true);
         Time.timeScale = 0f;
     }
 
     public void resume()
     {
-        pausemenu.gameObject.SetActive(false);
+        pausemenu.SetActive(false);
         Time.timeScale = 1f;
     }
 
@@ -87,44 +87,44 @@ public class UiManager : MonoBehaviour
     {
         if(pln == 0)
         {
-            plane1.gameObject.SetActive(true);
+            plane1.SetActive(true);
         }
         else
         {
-            plane1.gameObject.SetActive(false);
+            plane1.SetActive(false);
         }
     }
     void gtpl2()
     {
         if (pln == 2)
         {
-            plane2.gameObject.SetActive(true);
+            plane2.SetActive(true);
         }
         else
         {
-            plane2.gameObject.SetActive(false);
+            plane2.SetActive(false);
         }
     }
     void gtpl3()
     {
         if (pln == 3)
         {
-            plane3.gameObject.SetActive(true);
+            plane3.SetActive(true);
         }
         else
         {
-            plane3.gameObject.SetActive(false);
+            plane3.SetActive(false);
         }
     }
     void gtpl4()
     {
         if (pln == 4)
         {
-            plane4.gameObject.SetActive(true);
+            plane4.SetActive(true);
         }
         else
         {
-            plane4.gameObject.SetActive(false);
+            plane4.SetActive(false);
         }
     }
 }
